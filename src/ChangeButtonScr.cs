@@ -11,7 +11,7 @@ public class ChangeButtonScr : MonoBehaviour {
 	public static ChangeButtonScr changeBTNInstance;		// Making this an Instance
 	/// <summary>
 	/// Acts as a lock. While it is true, further change requests are ignored, so only the first
-	/// button pressed is recorded until something sets this back to false.
+	/// button pressed is recorded until the next key pressed is saved in Update.
 	/// </summary>
 	public bool isChangingButton;
 	public string buttonToChange;
@@ -21,6 +21,23 @@ public class ChangeButtonScr : MonoBehaviour {
 	public void Awake () 
 	{
 		changeBTNInstance = this;
+	}
+
+	void Update()
+	{
+		// The next key pressed is saved as its KeyCode number under the control being changed.
+		if(isChangingButton == true)
+		{
+			foreach(KeyCode pressedKey in System.Enum.GetValues(typeof(KeyCode)))
+			{
+				if(Input.GetKeyDown(pressedKey))
+				{
+					PlayerPrefs.SetInt(buttonToChange, (int)pressedKey);
+					isChangingButton = false;
+					break;
+				}
+			}
+		}
 	}
 
 
@@ -40,7 +57,7 @@ public class ChangeButtonScr : MonoBehaviour {
 	{
 		if(isChangingButton == false)
 		{
-			buttonToChange = "keyRed_Up";
+			buttonToChange = "keyRed_Down";
 			isChangingButton = true;
 		}
 	}
@@ -49,7 +66,7 @@ public class ChangeButtonScr : MonoBehaviour {
 	{
 		if(isChangingButton == false)
 		{
-			buttonToChange = "keyRed_Up";
+			buttonToChange = "keyRed_Left";
 			isChangingButton = true;
 		}
 	}
@@ -58,7 +75,7 @@ public class ChangeButtonScr : MonoBehaviour {
 	{
 		if(isChangingButton == false)
 		{
-			buttonToChange = "keyRed_Up";
+			buttonToChange = "keyRed_Right";
 			isChangingButton = true;
 		}
 	}

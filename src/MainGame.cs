@@ -566,8 +566,8 @@ public class MainGame : MonoBehaviour {
 						Sounds.Instance_SND._playSound(9);
 						
 						// The integer Random.Range excludes its upper bound, so this adds between
-						// 1 and 5 segments.
-						for (int i = Random.Range(1, 6); i > 0; i--){
+						// 1 and 6 segments.
+						for (int i = Random.Range(1, 7); i > 0; i--){
 							_createRed();
 						}
 						
@@ -605,7 +605,7 @@ public class MainGame : MonoBehaviour {
 						if(Powerup[collLoop].objectType == "Snake Eyes"){
 							Sounds.Instance_SND._playSound(9);
 							
-							for (int i = Random.Range(1, 6); i > 0; i--){
+							for (int i = Random.Range(1, 7); i > 0; i--){
 								_createBlue ();
 							}
 							
@@ -1096,8 +1096,8 @@ public class MainGame : MonoBehaviour {
 	
 	public void _createPowerup() {
 		
-		// Each powerup type owns a block of five consecutive values of this roll.
-		int powerupRandom = Random.Range(1, 25);
+		// Each powerup type owns a block of five consecutive values of this roll, 1 to 25.
+		int powerupRandom = Random.Range(1, 26);
 		string powerupType = "Double Food";
 		
 		_setRandomPoint();
@@ -1367,15 +1367,17 @@ public class MainGame : MonoBehaviour {
 			//Get Rounds
 			
 			if (killedPlayer == 1){
-				// The final point is added to the displayed score only and is not saved. The
-				// comparison below reads the saved totals without it.
+				// The final point is saved before the comparison below reads the totals. Code 3
+				// (heads meeting) scores nothing, as in every other round.
 				roundWinCheck = PlayerPrefs.GetInt("gameStat_BlueRounds") + 1;
+				PlayerPrefs.SetInt("gameStat_BlueRounds", roundWinCheck);
 				roundWinCheck_String = roundWinCheck.ToString();
 				
 				MainGameText.mgTextInstance.score_Blue1.text = roundWinCheck_String;
 				MainGameText.mgTextInstance.score_Blue2.text = roundWinCheck_String;
-			} else {
+			} else if (killedPlayer == 2){
 				roundWinCheck = PlayerPrefs.GetInt("gameStat_RedRounds") + 1;
+				PlayerPrefs.SetInt("gameStat_RedRounds", roundWinCheck);
 				roundWinCheck_String = roundWinCheck.ToString();
 				
 				MainGameText.mgTextInstance.score_Red1.text = roundWinCheck_String;
@@ -1530,25 +1532,29 @@ public class MainGame : MonoBehaviour {
 	//Control Function
 	private void _controls(){
 		
+		// A snake cut down to its head has no neck, so the head itself stands in for it.
+		int redNeck = (RedSnake.Count > 1) ? 1 : 0;
+		int blueNeck = (BlueSnake != null && BlueSnake.Count > 1) ? 1 : 0;
+		
 		if (isAndroid == false){
 			//Move Up...
-			if ( Input.GetKeyDown ((KeyCode)PlayerPrefs.GetInt("keyRed_Up")) && RedSnake[0].facingDirection != "down" && RedSnake[1].facingDirection != "down"){
+			if ( Input.GetKeyDown ((KeyCode)PlayerPrefs.GetInt("keyRed_Up")) && RedSnake[0].facingDirection != "down" && RedSnake[redNeck].facingDirection != "down"){
 				RedSnake[0]._changeFacing ("up");
 			}//First checks for key down, and then it looks if the snake is not going down, which cause "death" in a game...
 			//As it's easy to kill player with last control, a secondary checking (1st body part) is performed to prevent auto-kill.
 			
 			//Move Left...
-			else if ( Input.GetKeyDown ((KeyCode)PlayerPrefs.GetInt("keyRed_Left")) && RedSnake[0].facingDirection != "right" && RedSnake[1].facingDirection != "right"){
+			else if ( Input.GetKeyDown ((KeyCode)PlayerPrefs.GetInt("keyRed_Left")) && RedSnake[0].facingDirection != "right" && RedSnake[redNeck].facingDirection != "right"){
 				RedSnake[0]._changeFacing ("left");
 			}
 			
 			//Move Down...
-			else if ( Input.GetKeyDown ((KeyCode)PlayerPrefs.GetInt("keyRed_Down")) && RedSnake[0].facingDirection != "up" && RedSnake[1].facingDirection != "up"){
+			else if ( Input.GetKeyDown ((KeyCode)PlayerPrefs.GetInt("keyRed_Down")) && RedSnake[0].facingDirection != "up" && RedSnake[redNeck].facingDirection != "up"){
 				RedSnake[0]._changeFacing ("down");
 			}
 			
 			//Move Right...
-			else if ( Input.GetKeyDown ((KeyCode)PlayerPrefs.GetInt("keyRed_Right")) && RedSnake[0].facingDirection != "left" && RedSnake[1].facingDirection != "left"){
+			else if ( Input.GetKeyDown ((KeyCode)PlayerPrefs.GetInt("keyRed_Right")) && RedSnake[0].facingDirection != "left" && RedSnake[redNeck].facingDirection != "left"){
 				RedSnake[0]._changeFacing ("right");
 			}
 			
@@ -1563,23 +1569,23 @@ public class MainGame : MonoBehaviour {
 			if (player2Data.isAlive == true && PlayerPrefs.GetInt("gameStat_isAI") != 1){
 			
 				//Move Up...
-				if ( Input.GetKey ("up") && BlueSnake[0].facingDirection != "down" && BlueSnake[1].facingDirection != "down"){
+				if ( Input.GetKey ("up") && BlueSnake[0].facingDirection != "down" && BlueSnake[blueNeck].facingDirection != "down"){
 					BlueSnake[0]._changeFacing ("up");
 				}//First checks for key down, and then it looks if the snake is not going down, which cause "death" in a game...
 				//As it's easy to kill player with last control, a secondary checking (1st body part) is performed to prevent auto-kill.
 				
 				//Move Left...
-				else if ( Input.GetKey ("left") && BlueSnake[0].facingDirection != "right" && BlueSnake[1].facingDirection != "right"){
+				else if ( Input.GetKey ("left") && BlueSnake[0].facingDirection != "right" && BlueSnake[blueNeck].facingDirection != "right"){
 					BlueSnake[0]._changeFacing ("left");
 				}
 				
 				//Move Down...
-				else if ( Input.GetKey ("down") && BlueSnake[0].facingDirection != "up" && BlueSnake[1].facingDirection != "up"){
+				else if ( Input.GetKey ("down") && BlueSnake[0].facingDirection != "up" && BlueSnake[blueNeck].facingDirection != "up"){
 					BlueSnake[0]._changeFacing ("down");
 				}
 				
 				//Move Right...
-				else if ( Input.GetKey ("right") && BlueSnake[0].facingDirection != "left" && BlueSnake[1].facingDirection != "left"){
+				else if ( Input.GetKey ("right") && BlueSnake[0].facingDirection != "left" && BlueSnake[blueNeck].facingDirection != "left"){
 					BlueSnake[0]._changeFacing ("right");
 				}
 				
@@ -1605,7 +1611,7 @@ public class MainGame : MonoBehaviour {
 				// Each touch flag is cleared after it is read, so one press gives one turn, even
 				// when the turn is refused.
 				if ( AndroidController.andrCntrlInstance.isPressed_blueDown == true){//Down
-					if(BlueSnake[0].facingDirection != "up" && BlueSnake[1].facingDirection != "up"){
+					if(BlueSnake[0].facingDirection != "up" && BlueSnake[blueNeck].facingDirection != "up"){
 						BlueSnake[0]._changeFacing ("down");
 					}
 					
@@ -1613,7 +1619,7 @@ public class MainGame : MonoBehaviour {
 				}
 				
 				if ( AndroidController.andrCntrlInstance.isPressed_blueUp == true){//Up
-					if(BlueSnake[0].facingDirection != "down" && BlueSnake[1].facingDirection != "down"){
+					if(BlueSnake[0].facingDirection != "down" && BlueSnake[blueNeck].facingDirection != "down"){
 						BlueSnake[0]._changeFacing ("up");
 					}
 					
@@ -1621,7 +1627,7 @@ public class MainGame : MonoBehaviour {
 				}
 				
 				if ( AndroidController.andrCntrlInstance.isPressed_blueLeft == true){//Left
-					if(BlueSnake[0].facingDirection != "right" && BlueSnake[1].facingDirection != "right"){
+					if(BlueSnake[0].facingDirection != "right" && BlueSnake[blueNeck].facingDirection != "right"){
 						BlueSnake[0]._changeFacing ("left");
 					}
 					
@@ -1629,7 +1635,7 @@ public class MainGame : MonoBehaviour {
 				}
 				
 				if ( AndroidController.andrCntrlInstance.isPressed_blueRight == true){//Right
-					if(BlueSnake[0].facingDirection != "left" && BlueSnake[1].facingDirection != "left"){
+					if(BlueSnake[0].facingDirection != "left" && BlueSnake[blueNeck].facingDirection != "left"){
 						BlueSnake[0]._changeFacing ("right");
 					}
 					
@@ -1650,7 +1656,7 @@ public class MainGame : MonoBehaviour {
 			///////////////////////
 			
 			if ( AndroidController.andrCntrlInstance.isPressed_redDown == true){//Down
-				if(RedSnake[0].facingDirection != "up" && RedSnake[1].facingDirection != "up"){
+				if(RedSnake[0].facingDirection != "up" && RedSnake[redNeck].facingDirection != "up"){
 					RedSnake[0]._changeFacing ("down");
 				}
 				
@@ -1658,7 +1664,7 @@ public class MainGame : MonoBehaviour {
 			}
 			
 			if ( AndroidController.andrCntrlInstance.isPressed_redUp == true){//Up
-				if(RedSnake[0].facingDirection != "down" && RedSnake[1].facingDirection != "down"){
+				if(RedSnake[0].facingDirection != "down" && RedSnake[redNeck].facingDirection != "down"){
 					RedSnake[0]._changeFacing ("up");
 				}
 				
@@ -1666,7 +1672,7 @@ public class MainGame : MonoBehaviour {
 			}
 			
 			if ( AndroidController.andrCntrlInstance.isPressed_redLeft == true){//Left
-				if(RedSnake[0].facingDirection != "right" && RedSnake[1].facingDirection != "right"){
+				if(RedSnake[0].facingDirection != "right" && RedSnake[redNeck].facingDirection != "right"){
 					RedSnake[0]._changeFacing ("left");
 				}
 				
@@ -1674,7 +1680,7 @@ public class MainGame : MonoBehaviour {
 			}
 			
 			if ( AndroidController.andrCntrlInstance.isPressed_redRight == true){//Right
-				if(RedSnake[0].facingDirection != "left" && RedSnake[1].facingDirection != "left"){
+				if(RedSnake[0].facingDirection != "left" && RedSnake[redNeck].facingDirection != "left"){
 					RedSnake[0]._changeFacing ("right");
 				}
 				

@@ -87,8 +87,8 @@ public class MainGameText : MonoBehaviour
 			textVS_P2.text = " ";
 
 			score_Blue1.text = PlayerPrefs.GetInt ("gameStat_HighScore").ToString();
-			// Solo mode always shows the fixed value "4" in the red score slot.
-			score_Red1.text = "4";
+			// The Solo score is the body length, 7 for a fresh snake.
+			score_Red1.text = "7";
 		}
 
 	}

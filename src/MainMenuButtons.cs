@@ -4,7 +4,7 @@ using UnityEngine;
  * MainMenuButtons
  * What the buttons in the Main Menu do
  * 
- * All handling of players is only for "Solo" and "VSPlayer2"
+ * All handling of players is only for "Solo", "VSPlayer2" and "VS AI"
  */
 
 public class MainMenuButtons : MonoBehaviour
@@ -25,6 +25,13 @@ public class MainMenuButtons : MonoBehaviour
     public void _click_VSPlayer2()
     {
         PlayerPrefs.SetString("GameMode", "VS Player 2");
+        GameOverScript.Instance_GOS.ShowAd();
+        Application.LoadLevel("SetRules");
+    }
+
+    public void _click_VSAI()
+    {
+        PlayerPrefs.SetString("GameMode", "VS AI");
         GameOverScript.Instance_GOS.ShowAd();
         Application.LoadLevel("SetRules");
     }
