@@ -57,17 +57,30 @@ public abstract class GameTest : IDisposable
 	}
 
 	/// <summary>From the menu through the rules into MainGame, up to the frame of "GO!" and the first step.</summary>
+	/// <summary>A null menu button starts from the rules scene already loaded.</summary>
 	protected MainGame Play(string menuButton, params string[] ruleButtons)
 	{
-		Run("click MainMenuButtons." + menuButton);
-		Frames(2);
+		if (menuButton != null)
+		{
+			Run("click MainMenuButtons." + menuButton);
+			Frames(2);
+		}
 		foreach (string button in ruleButtons)
 			Run("click SetPowerup." + button);
 		Run("click SetPowerup._toGame");
 		Frames(1);
+		return CountDown();
+	}
+
+	/// <summary>Runs the loaded MainGame's countdown up to the frame of "GO!", with no food on the board.</summary>
+	protected MainGame CountDown()
+	{
+		Frames(1);
+		MainGame game = host.Get<MainGame>();
+		NoFood(game);
 		for (int frame = 0; frame < 900 && Text("Subline1") != "GO!"; frame++)
 			host.Frame();
-		return host.Get<MainGame>();
+		return game;
 	}
 
 	/// <summary>Takes the random food off the board, so that no snake eats by chance.</summary>

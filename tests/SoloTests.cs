@@ -7,7 +7,6 @@ public class SoloTests : GameTest
 	public void SoloSnakeIsSteeredEatsAndEndsAtTheWallWithItsHighScore()
 	{
 		MainGame game = Play("_click_Solo");
-		NoFood(game);
 		Assert.Equal(("7", "0", "spriteRedSnake"), (Text("RedUI_RedScore"), Text("RedUI_BlueScore"), game.RedSnake[0].sprite.tag));
 		Assert.Equal((-13, -9), (game.RedSnake[0].tilePosX, game.RedSnake[0].tilePosY));
 
@@ -43,7 +42,6 @@ public class SoloTests : GameTest
 	{
 		PlayerPrefs.SetInt("gameStat_HighScore", 20);
 		MainGame game = Play("_click_Solo");
-		NoFood(game);
 		Steps(40);
 		Assert.Equal((27, true), (game.RedSnake[0].tilePosX, game.player1Data.isAlive));
 		Steps(1);
@@ -55,7 +53,6 @@ public class SoloTests : GameTest
 	public void AHeadOnItsOwnBodyEndsTheGame()
 	{
 		MainGame game = Play("_click_Solo");
-		NoFood(game);
 		Run("click AndroidController._redUp");
 		Steps(1);
 		Run("click AndroidController._redLeft");
@@ -69,7 +66,6 @@ public class SoloTests : GameTest
 	public void SnakeCutDownToItsHeadIsStillSteered()
 	{
 		MainGame game = Play("_click_Solo");
-		NoFood(game);
 		game._cutPlayerSnake(1, 1);
 		Run("click AndroidController._redUp");
 		Steps(1);
@@ -83,7 +79,6 @@ public class SoloTests : GameTest
 	public void EscapePausesAndResumeGoesOn()
 	{
 		MainGame game = Play("_click_Solo");
-		NoFood(game);
 		Run("key Escape", "wait 0.02");
 		Steps(3);
 		Assert.Equal((true, -13), (game.pauseCanvas.gameObject.activeSelf, game.RedSnake[0].tilePosX));
@@ -110,11 +105,11 @@ public class SoloTests : GameTest
 	public void EffectsAreRemovedAfterTheirTimeAndTextsDrift()
 	{
 		MainGame game = Play("_click_Solo");
-		NoFood(game);
 		PlacePowerup(game, "Double Food", -12, -9);
 		game.Food[0].tilePosX = -11;
 		game.Food[0].tilePosY = -9;
 		Steps(2);
+		NoFood(game);
 		Assert.Equal(10, game.RedSnake.Count);
 		Assert.Equal(7 + 2, Tagged("sfx_Grow").Count);
 		GameObject text = Tagged("sfx_TXT_DoubleFood")[0];
