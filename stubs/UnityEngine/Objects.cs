@@ -6,7 +6,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public virtual string name { get; set; }
+		public string name;
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
@@ -15,7 +15,6 @@ namespace UnityEngine
 			copy.tag = source.tag;
 			copy.SetActive(source.activeSelf);
 			copy.transform.position = position;
-			copy.transform.rotation = rotation;
 			return copy;
 		}
 
@@ -80,23 +79,11 @@ namespace UnityEngine
 		public GameObject gameObject;
 
 		public Transform transform { get { return gameObject.transform; } }
-
-		public override string name
-		{
-			get { return gameObject.name; }
-			set { gameObject.name = value; }
-		}
-
-		public T GetComponent<T>() where T : Component
-		{
-			return gameObject.GetComponent<T>();
-		}
 	}
 
 	public class Transform : Component
 	{
 		public Vector3 position;
-		public Quaternion rotation = Quaternion.identity;
 	}
 
 	public class Behaviour : Component { }

@@ -11,10 +11,9 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
-		Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
+		None = 0, Escape = 27, Space = 32,
 		A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-		Keypad0 = 256, Keypad1, Keypad2, Keypad3, Keypad4, Keypad5, Keypad6, Keypad7, Keypad8, Keypad9,
+		Keypad1 = 257, Keypad3 = 259,
 		UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276
 	}
 
