@@ -86,7 +86,7 @@ public class Host
 		Component component = GameObject.scene.SelectMany(o => o.components)
 			.FirstOrDefault(c => parts.Length == 2 && c.GetType().Name == parts[0]);
 		MethodInfo method = component == null ? null : component.GetType().GetMethod(parts[1], Type.EmptyTypes);
-		if (method == null || !method.IsPublic)
+		if (method == null)
 			Console.WriteLine("no button for " + target + " in " + sceneName);
 		else
 			Call(component, parts[1]);
