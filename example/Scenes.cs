@@ -28,10 +28,10 @@ public static class Scenes
 				break;
 
 			case "Options":
-				new GameObject("PowerupTexture").AddComponent<Image>();
+				Image picture = new GameObject("PowerupTexture").AddComponent<Image>();
 				Label("Title", "Double Food");
 				Label("Desc", "Double the growth of your Snake for each food you eat.");
-				Script<Options>();
+				picture.material = Script<Options>().powerupMAT_DoubleFood;
 				Script<ChangeButtonScr>();
 				break;
 

@@ -502,15 +502,15 @@ public class MainGame : MonoBehaviour {
 				//SFX...
 				Sounds.Instance_SND._playSound(1);
 				
+				if (player1Data.powerup == "Double Food"){
+					_createRed();
+				}
+				
 				//Update Score Text...
 				if (PlayerPrefs.GetString("GameMode") == "Solo"){
 					// The solo score is the body length, meaning the segment count minus the head.
 					// A fresh snake of 8 shows 7.
 					MainGameText.mgTextInstance.score_Red1.text = (RedSnake.Count - 1).ToString();
-				}
-				
-				if (player1Data.powerup == "Double Food"){
-					_createRed();
 				}
 			}
 		}

@@ -68,7 +68,9 @@ public class MenuTests : GameTest
 	[Fact]
 	public void PowerupGuideStepsThroughTheFiveAndWraps()
 	{
-		Run("click MainMenuButtons._click_PowerupsList", "wait 0.04", "click Options._adjustLeft");
+		Run("click MainMenuButtons._click_PowerupsList", "wait 0.04");
+		Assert.Equal("powerupMAT_DoubleFood", host.Get<Options>().powerupIntSprite.material.name);
+		Run("click Options._adjustLeft");
 		Assert.Equal(("Snake Eyes", "Gives an instant growth of random size (1-6).", "powerupMAT_SnakeEyes"),
 			(Text("Title"), Text("Desc"), host.Get<Options>().powerupIntSprite.material.name));
 		Run("click Options._adjustRight");

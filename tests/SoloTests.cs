@@ -110,7 +110,7 @@ public class SoloTests : GameTest
 		game.Food[0].tilePosY = -9;
 		Steps(2);
 		NoFood(game);
-		Assert.Equal(10, game.RedSnake.Count);
+		Assert.Equal((10, "9"), (game.RedSnake.Count, Text("RedUI_RedScore")));
 		Assert.Equal(7 + 2, Tagged("sfx_Grow").Count);
 		GameObject text = Tagged("sfx_TXT_DoubleFood")[0];
 		float startY = text.transform.position.y;
