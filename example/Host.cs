@@ -39,7 +39,6 @@ public class Host
 
 	public void Frame()
 	{
-		Time.deltaTime = 1f / 60f;
 		Input.keysDown.UnionWith(nextKeys);
 		nextKeys.Clear();
 		foreach (MonoBehaviour script in Scripts())
