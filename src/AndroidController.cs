@@ -62,7 +62,7 @@ public class AndroidController : MonoBehaviour {
 
     public void _blueDown()
     {
-        isPressed_blueUp = true;
+        isPressed_blueDown = true;
 
     }
 
@@ -78,7 +78,7 @@ public class AndroidController : MonoBehaviour {
 
     public void _blueUp()
     {
-        isPressed_blueDown = true;
+        isPressed_blueUp = true;
     }
 
     public void _redDown()

@@ -300,7 +300,7 @@ public class MainGame : MonoBehaviour {
 		
 		// Powerups spawn only when the setting is on. The timer runs only during play, so the
 		// countdown and pause do not advance it.
-		if (PlayerPrefs.GetInt("set_Powerups") == 1 && isPlaying == true){
+		if (PlayerPrefs.GetInt("set_Powerups") == 1 && isPlaying == true && isGamePaused == false){
 			timePerPowerup -= Time.deltaTime;
 			
 			if (timePerPowerup <= 0){
@@ -311,7 +311,7 @@ public class MainGame : MonoBehaviour {
 		
 		// Events follow the same rule as powerups. The timer is reset only after _causeEvent has
 		// armed a new strike.
-		if (PlayerPrefs.GetInt("set_Events") == 1 && isPlaying == true){
+		if (PlayerPrefs.GetInt("set_Events") == 1 && isPlaying == true && isGamePaused == false){
 			timePerEvent -= Time.deltaTime;
 			
 			if (timePerEvent <= 0){
@@ -331,7 +331,7 @@ public class MainGame : MonoBehaviour {
 		
 		// eventSecondsLeft is armed by _causeEvent. The strike resolves on the tick that brings it
 		// to zero, about five seconds after the warning.
-		if (eventSecondsLeft > 0 && isPlaying == true){
+		if (eventSecondsLeft > 0 && isPlaying == true && isGamePaused == false){
 			eventCounter -= Time.deltaTime;
 			
 			if (eventCounter <= 0){

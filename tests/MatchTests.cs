@@ -27,7 +27,7 @@ public class MatchTests : GameTest
 	{
 		MainGame game = Play("_click_VSPlayer2");
 		Steps(6);
-		Run("click AndroidController._blueUp");
+		Run("click AndroidController._blueDown");
 		Steps(17);
 		Assert.Equal((true, 7, -8), (game.player2Data.isAlive, game.BlueSnake[0].tilePosX, game.BlueSnake[0].tilePosY));
 		Steps(1);
@@ -48,7 +48,7 @@ public class MatchTests : GameTest
 		PlayerPrefs.SetInt("gameStat_BlueRounds", 2);
 		MainGame game = Play(null);
 		if (ending == "blue hits the wall")
-			Run("click AndroidController._blueDown");
+			Run("click AndroidController._blueUp");
 		if (ending == "heads meet")
 		{
 			Steps(4);

@@ -20,6 +20,9 @@ public class MissileTests : GameTest
 		events.miss_posY_2 = events.miss_posY_3 = 15;
 		host.Wait(1);
 		Assert.Equal("4...", Text("Subline1"));
+		Run("key Escape", "wait 6");
+		Assert.Equal((true, 4, "4..."), (game.isGamePaused, game.eventSecondsLeft, Text("Subline1")));
+		Run("click AndroidController._resume");
 		while (game.eventSecondsLeft > 0)
 			host.Frame();
 		Assert.Equal((3, true), (game.RedSnake.Count, game.player1Data.isAlive));
