@@ -38,16 +38,14 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Kept as the Euler angles it was made from; nothing here rotates anything.</summary>
+	/// <summary>Nothing here is drawn or rotated, so no rotation is kept.</summary>
 	public struct Quaternion
 	{
-		public Vector3 eulerAngles;
-
 		public static Quaternion identity { get { return new Quaternion(); } }
 
 		public static Quaternion Euler(Vector3 euler)
 		{
-			return new Quaternion { eulerAngles = euler };
+			return identity;
 		}
 	}
 
