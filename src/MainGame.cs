@@ -89,21 +89,21 @@ public class MainGame : MonoBehaviour {
 		// keep whatever the player saved. The ints are cast to KeyCode in _controls.
 		if (isAndroid == false)
 		{
-			if (PlayerPrefs.GetInt ("keyRed_Up") == 0) { PlayerPrefs.SetInt ("keyRed_Up", 119); }
-			if (PlayerPrefs.GetInt ("keyRed_Down") == 0) { PlayerPrefs.SetInt ("keyRed_Down", 115); }
-			if (PlayerPrefs.GetInt ("keyRed_Left") == 0) { PlayerPrefs.SetInt ("keyRed_Left", 97); }
-			if (PlayerPrefs.GetInt ("keyRed_Right") == 0) { PlayerPrefs.SetInt ("keyRed_Right", 100); }
-			if (PlayerPrefs.GetInt ("keyRed_Pow") == 0) { PlayerPrefs.SetInt ("keyRed_Pow", 113); }
-			if (PlayerPrefs.GetInt ("keyRed_Shield") == 0) { PlayerPrefs.SetInt ("keyRed_Shield", 101); }
+			if (PlayerPrefs.GetInt ("keyRed_Up") == 0) { PlayerPrefs.SetInt ("keyRed_Up", (int)KeyCode.W); }
+			if (PlayerPrefs.GetInt ("keyRed_Down") == 0) { PlayerPrefs.SetInt ("keyRed_Down", (int)KeyCode.S); }
+			if (PlayerPrefs.GetInt ("keyRed_Left") == 0) { PlayerPrefs.SetInt ("keyRed_Left", (int)KeyCode.A); }
+			if (PlayerPrefs.GetInt ("keyRed_Right") == 0) { PlayerPrefs.SetInt ("keyRed_Right", (int)KeyCode.D); }
+			if (PlayerPrefs.GetInt ("keyRed_Pow") == 0) { PlayerPrefs.SetInt ("keyRed_Pow", (int)KeyCode.Q); }
+			if (PlayerPrefs.GetInt ("keyRed_Shield") == 0) { PlayerPrefs.SetInt ("keyRed_Shield", (int)KeyCode.E); }
 			
 			androidCanvas.gameObject.SetActive(false);
 			
-			if (PlayerPrefs.GetInt ("keyBlue_Up") == 0) { PlayerPrefs.SetInt ("keyBlue_Up", 273); }
-			if (PlayerPrefs.GetInt ("keyBlue_Down") == 0) { PlayerPrefs.SetInt ("keyBlue_Down", 274); }
-			if (PlayerPrefs.GetInt ("keyBlue_Left") == 0) { PlayerPrefs.SetInt ("keyBlue_Left", 276); }
-			if (PlayerPrefs.GetInt ("keyBlue_Right") == 0) { PlayerPrefs.SetInt ("keyBlue_Right", 275); }
-			if (PlayerPrefs.GetInt ("keyBlue_Pow") == 0) { PlayerPrefs.SetInt ("keyBlue_Pow", 257); }
-			if (PlayerPrefs.GetInt ("keyBlue_Shield") == 0) { PlayerPrefs.SetInt ("keyBlue_Shield", 259); }	
+			if (PlayerPrefs.GetInt ("keyBlue_Up") == 0) { PlayerPrefs.SetInt ("keyBlue_Up", (int)KeyCode.UpArrow); }
+			if (PlayerPrefs.GetInt ("keyBlue_Down") == 0) { PlayerPrefs.SetInt ("keyBlue_Down", (int)KeyCode.DownArrow); }
+			if (PlayerPrefs.GetInt ("keyBlue_Left") == 0) { PlayerPrefs.SetInt ("keyBlue_Left", (int)KeyCode.LeftArrow); }
+			if (PlayerPrefs.GetInt ("keyBlue_Right") == 0) { PlayerPrefs.SetInt ("keyBlue_Right", (int)KeyCode.RightArrow); }
+			if (PlayerPrefs.GetInt ("keyBlue_Pow") == 0) { PlayerPrefs.SetInt ("keyBlue_Pow", (int)KeyCode.Keypad1); }
+			if (PlayerPrefs.GetInt ("keyBlue_Shield") == 0) { PlayerPrefs.SetInt ("keyBlue_Shield", (int)KeyCode.Keypad3); }	
 		}
 		
 		resetCanvas.gameObject.SetActive(false);
