@@ -1049,8 +1049,8 @@ public class MainGame : MonoBehaviour {
 		randomPointIsSet = true;
 		List<Vector2> positionToAvoid = new List<Vector2>();
 		
-		createPosX_Rand = (int)Random.Range(-18, 18);
-		createPosY_Rand = (int)Random.Range(14, -14);
+		createPosX_Rand = Random.Range(-18, 18);
+		createPosY_Rand = Random.Range(14, -14);
 		
 		//Get every snake position
 		for (int i = 0; i < RedSnake.Count; i ++){
