@@ -1241,13 +1241,6 @@ public class MainGame : MonoBehaviour {
 		//Stop the Game...
 		isPlaying = false;
 		
-		int score_RedRounds = RedSnake.Count - 1;
-		int score_BlueRounds = 0;
-		
-		if (player2Data.isAlive == true){
-			score_BlueRounds = BlueSnake.Count - 1;
-		}
-		
 		// Both snakes are marked dead, so Update stops moving them and _collision is no longer
 		// called for them.
 		player1Data.isAlive = false;
@@ -1334,8 +1327,8 @@ public class MainGame : MonoBehaviour {
 	
 	public void _calculateRounds (int killedPlayer){
 		
-		int score_RedRounds = RedSnake.Count - 1;
-		int score_BlueRounds = 0;
+		int redLength = RedSnake.Count - 1;
+		int blueLength = 0;
 		
 		string roundWinCheck_String;
 		int roundWinCheck = 0;
@@ -1345,7 +1338,7 @@ public class MainGame : MonoBehaviour {
 			MainGameText.mgTextInstance._setHeadline ("Game Over");
 			
 			// The high score compares body length, meaning the segment count minus the head.
-			if (score_RedRounds > PlayerPrefs.GetInt("gameStat_HighScore")){
+			if (redLength > PlayerPrefs.GetInt("gameStat_HighScore")){
 				MainGameText.mgTextInstance._setSubline ("Congratulations! You got the new high score!");
 				
 				//SFX...
@@ -1403,14 +1396,12 @@ public class MainGame : MonoBehaviour {
 			}
 			
 			//Get Snake Lengths...
-			score_RedRounds = RedSnake.Count - 1;
-			score_BlueRounds = 0;
 			// BlueSnake exists only in the two-snake modes, so in Solo it may be null.
 			if (BlueSnake != null && BlueSnake.Count > 0){
-				score_BlueRounds = BlueSnake.Count - 1;
+				blueLength = BlueSnake.Count - 1;
 			}
 			
-			MainGameText.mgTextInstance._setSubline ("Red's length: " + score_RedRounds + "\nBlue's length: " + score_BlueRounds);
+			MainGameText.mgTextInstance._setSubline ("Red's length: " + redLength + "\nBlue's length: " + blueLength);
 			resetCanvas.gameObject.SetActive(true); //This gonnar run to the "Reset";
 			
 		}
