@@ -1066,13 +1066,13 @@ public class MainGame : MonoBehaviour {
 		}
 		
 		//Asign proposal to vector2...
-		Vector2 isRandomInTheList = new Vector2(createPosX_Rand, createPosY_Rand);
+		Vector2 randomPoint = new Vector2(createPosX_Rand, createPosY_Rand);
 		
 		//Check if every number in the list is not counted, otherwise re-random the result...
 		for (int i = 0; i < positionToAvoid.Count; i ++){
 			// The comparison is exact Vector2 equality, so it relies on snake sprites sitting on
 			// whole-number positions.
-			if (positionToAvoid[i] == isRandomInTheList){
+			if (positionToAvoid[i] == randomPoint){
 				randomPointIsSet = false;
 			}
 		}
@@ -1710,8 +1710,8 @@ public class MainGame : MonoBehaviour {
 		collisionCheck[1] = true;
 		collisionCheck[2] = true;
 		
-		int scanWide = -1;
-		int scanHigh = -1;
+		int rowGap = -1;
+		int columnGap = -1;
 		
 		// The AI keeps its current heading first, then tries turning up or left, and after that
 		// down or right.
@@ -1771,37 +1771,37 @@ public class MainGame : MonoBehaviour {
 			for(aiLoop = 1; aiLoop < RedSnake.Count; aiLoop++){
 				
 				// A body segment within two rows of the head and one column away in the direction
-				// of travel marks the candidate as blocked. scanHigh keeps its last value across
+				// of travel marks the candidate as blocked. columnGap keeps its last value across
 				// segments.
 				if(RedSnake[aiLoop].tilePosX > BlueSnake[0].tilePosX  && BlueSnake[0].facingDirection != "left"){
 				
 					if(RedSnake[aiLoop].tilePosY > BlueSnake[0].tilePosY){
-						scanWide = RedSnake[aiLoop].tilePosY - BlueSnake[0].tilePosY;
+						rowGap = RedSnake[aiLoop].tilePosY - BlueSnake[0].tilePosY;
 					} else {
-						scanWide = BlueSnake[0].tilePosY - RedSnake[aiLoop].tilePosY;
+						rowGap = BlueSnake[0].tilePosY - RedSnake[aiLoop].tilePosY;
 					}
 					
-					if(scanWide <= 2 && scanWide > 0){
-						scanHigh = RedSnake[aiLoop].tilePosX - BlueSnake[0].tilePosX;
+					if(rowGap <= 2 && rowGap > 0){
+						columnGap = RedSnake[aiLoop].tilePosX - BlueSnake[0].tilePosX;
 					}
 				
-					if(scanHigh <= 1 && scanHigh > 0){
+					if(columnGap <= 1 && columnGap > 0){
 						collisionCheck[aiFacingLoop] = false;
 						Debug.Log ("Will collide to enemy tail...");
 					}
 				} else if (BlueSnake[0].facingDirection != "right") {
 				
 					if(RedSnake[aiLoop].tilePosY > BlueSnake[0].tilePosY){
-						scanWide = RedSnake[aiLoop].tilePosY - BlueSnake[0].tilePosY;
+						rowGap = RedSnake[aiLoop].tilePosY - BlueSnake[0].tilePosY;
 					} else {
-						scanWide = BlueSnake[0].tilePosY - RedSnake[aiLoop].tilePosY;
+						rowGap = BlueSnake[0].tilePosY - RedSnake[aiLoop].tilePosY;
 					}
 					
-					if(scanWide <= 2 && scanWide > 0){
-						scanHigh = BlueSnake[0].tilePosX - RedSnake[aiLoop].tilePosX;
+					if(rowGap <= 2 && rowGap > 0){
+						columnGap = BlueSnake[0].tilePosX - RedSnake[aiLoop].tilePosX;
 					}
 				
-					if(scanHigh <= 1 && scanHigh > 0){
+					if(columnGap <= 1 && columnGap > 0){
 						collisionCheck[aiFacingLoop] = false;
 						Debug.Log ("Will collide to enemy tail...");
 					}
@@ -1814,32 +1814,32 @@ public class MainGame : MonoBehaviour {
 				if(BlueSnake[aiLoop].tilePosX > BlueSnake[0].tilePosX  && BlueSnake[0].facingDirection != "right"){
 				
 					if(BlueSnake[aiLoop].tilePosY > BlueSnake[0].tilePosY){
-						scanWide = BlueSnake[aiLoop].tilePosY - BlueSnake[0].tilePosY;
+						rowGap = BlueSnake[aiLoop].tilePosY - BlueSnake[0].tilePosY;
 					} else {
-						scanWide = BlueSnake[0].tilePosY - BlueSnake[aiLoop].tilePosY;
+						rowGap = BlueSnake[0].tilePosY - BlueSnake[aiLoop].tilePosY;
 					}
 					
-					if(scanWide <= 2 && scanWide > 0){
-						scanHigh = BlueSnake[aiLoop].tilePosX - BlueSnake[0].tilePosX;
+					if(rowGap <= 2 && rowGap > 0){
+						columnGap = BlueSnake[aiLoop].tilePosX - BlueSnake[0].tilePosX;
 					}
 				
-					if(scanHigh <= 1 && scanHigh > 0){
+					if(columnGap <= 1 && columnGap > 0){
 						collisionCheck[aiFacingLoop] = false;
 						Debug.Log ("Will collide to my own tail...");
 					}
 				} else if (BlueSnake[0].facingDirection != "left") {
 				
 					if(BlueSnake[aiLoop].tilePosY > BlueSnake[0].tilePosY){
-						scanWide = BlueSnake[aiLoop].tilePosY - BlueSnake[0].tilePosY;
+						rowGap = BlueSnake[aiLoop].tilePosY - BlueSnake[0].tilePosY;
 					} else {
-						scanWide = BlueSnake[0].tilePosY - BlueSnake[aiLoop].tilePosY;
+						rowGap = BlueSnake[0].tilePosY - BlueSnake[aiLoop].tilePosY;
 					}
 					
-					if(scanWide <= 2 && scanWide > 0){
-						scanHigh = BlueSnake[0].tilePosX - BlueSnake[aiLoop].tilePosX;
+					if(rowGap <= 2 && rowGap > 0){
+						columnGap = BlueSnake[0].tilePosX - BlueSnake[aiLoop].tilePosX;
 					}
 				
-					if(scanHigh <= 1 && scanHigh > 0){
+					if(columnGap <= 1 && columnGap > 0){
 						collisionCheck[aiFacingLoop] = false;
 						Debug.Log ("Will collide to my own tail...");
 					}
