@@ -188,25 +188,25 @@ public class sfxHandler : MonoBehaviour
 	/// </summary>
 	public void _removeSFX(string targetID)
 	{
-		int sfx_rmvApt = -1;
+		int sfx_rmvIndex = -1;
 
 		for (sfxRmv_Loop = sfxID.Count - 1; sfxRmv_Loop >= 0 ; sfxRmv_Loop--) 
 		{
 			if(sfxID[sfxRmv_Loop] == targetID)
 			{
-				sfx_rmvApt = sfxRmv_Loop;
+				sfx_rmvIndex = sfxRmv_Loop;
 			}
 		}
 
-		if (sfx_rmvApt >= 0) 
+		if (sfx_rmvIndex >= 0) 
 		{
 			// REMOVE FROM SCENE
-			Destroy (sfxSpriteList [sfx_rmvApt]);
+			Destroy (sfxSpriteList [sfx_rmvIndex]);
 
 			// REMOVE FROM LIST
-			sfxSpriteList.RemoveAt (sfx_rmvApt);
-			sfxDurationList.RemoveAt (sfx_rmvApt);
-			sfxID.RemoveAt (sfx_rmvApt);
+			sfxSpriteList.RemoveAt (sfx_rmvIndex);
+			sfxDurationList.RemoveAt (sfx_rmvIndex);
+			sfxID.RemoveAt (sfx_rmvIndex);
 		}
 	}
 }
