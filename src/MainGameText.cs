@@ -56,24 +56,24 @@ public class MainGameText : MonoBehaviour
 		textBlueControls = GameObject.Find ("BlueUI_ControlLoc").GetComponent<UnityEngine.UI.Text> ();
 
 		// SET START GAME TEXT
-		string myIntStr = " ";
-		int myInt = 0;
+		string statText = " ";
+		int statValue = 0;
 
 		// A missing key reads as 0, so a fresh install shows 0 rounds and "Round 0".
-		myInt = PlayerPrefs.GetInt("gameStat_RedRounds");
-		myIntStr = myInt.ToString();
-		score_Red1.text = myIntStr;
-		score_Red2.text = myIntStr;
+		statValue = PlayerPrefs.GetInt("gameStat_RedRounds");
+		statText = statValue.ToString();
+		score_Red1.text = statText;
+		score_Red2.text = statText;
 
-		myInt = PlayerPrefs.GetInt("gameStat_BlueRounds");
-		myIntStr = myInt.ToString();
-		score_Blue1.text = myIntStr;
-		score_Blue2.text = myIntStr;
+		statValue = PlayerPrefs.GetInt("gameStat_BlueRounds");
+		statText = statValue.ToString();
+		score_Blue1.text = statText;
+		score_Blue2.text = statText;
 
-		myInt = PlayerPrefs.GetInt("gameStat_Round");
-		myIntStr = "Round " + myInt.ToString();
-		score_Round1.text = myIntStr;
-		score_Round2.text = myIntStr;
+		statValue = PlayerPrefs.GetInt("gameStat_Round");
+		statText = "Round " + statValue.ToString();
+		score_Round1.text = statText;
+		score_Round2.text = statText;
 
 		// In solo mode the second player's panel is blanked and the first panel is reused for the
 		// high score.
